@@ -26,6 +26,13 @@ public class TapjoyController : MonoBehaviour {
 
         Tapjoy.OnConnectFailure += TapjoyConnectionLost;
         Tapjoy.OnConnectSuccess += TapjoyConnectionSuccess;
+        TJPlacement.OnRequestSuccess += HandlePlacementRequestSuccess;
+        TJPlacement.OnRequestFailure += HandlePlacementRequestFailure;
+        TJPlacement.OnContentReady += HandlePlacementContentReady;
+        TJPlacement.OnContentShow += HandlePlacementContentShow;
+        TJPlacement.OnContentDismiss += HandlePlacementContentDismiss;
+        p = TJPlacement.CreatePlacement("Interstitial");
+        Tapjoy.Connect();
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
 
@@ -52,6 +59,7 @@ public class TapjoyController : MonoBehaviour {
     void TapjoyConnectionSuccess()
     {
         tapjoyTimer = -1;
+        p.RequestContent();
     }
 
     #region PLACEMENTS
