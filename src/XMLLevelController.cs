@@ -29,10 +29,10 @@ public class XMLLevelController : MonoBehaviour
 		XmlNodeList worlds = doc.GetElementsByTagName("world");
 		for(int i = 0; i < worlds.Count; i++)
 		{
-			XmlAttributeCollection conAtt1 = worlds.Item(i).Attributes;
+			XmlAttributeCollection attributes = worlds.Item(i).Attributes;
 			
-			XmlNode conAtt1_ID =  conAtt1.GetNamedItem ("id");
-			XmlNode conAtt1_Name = conAtt1.GetNamedItem("name");
+			XmlNode idAttribute =  attributes.GetNamedItem ("id");
+			XmlNode nameAttribute = attributes.GetNamedItem("name");
 
 			// Every child node of a world becomes a subworld, and every child of a subworld
 			// becomes a level.
@@ -41,32 +41,32 @@ public class XMLLevelController : MonoBehaviour
 			World world = new World();
             
             // A name attribute is required on every world and subworld.
-            world.name = conAtt1_Name.Value;
+            world.name = nameAttribute.Value;
 			
 			worldList.Add(world);
 
 			for(int j = 0; j < subworlds.Count; j++)
 			{
-				conAtt1 = subworlds.Item(j).Attributes;
+				attributes = subworlds.Item(j).Attributes;
 				
 				SubWorld subworld = new SubWorld ();
 				world.subworlds.Add(subworld);
 				
-				conAtt1_ID =  conAtt1.GetNamedItem ("id");
-				conAtt1_Name = conAtt1.GetNamedItem("name");
+				idAttribute =  attributes.GetNamedItem ("id");
+				nameAttribute = attributes.GetNamedItem("name");
                 
-                subworld.name = conAtt1_Name.Value;
+                subworld.name = nameAttribute.Value;
 
 				XmlNodeList levels = subworlds.Item(j).ChildNodes;
 
 				for(int k = 0; k < levels.Count; k++)
 				{
-					conAtt1 = levels.Item(k).Attributes;
+					attributes = levels.Item(k).Attributes;
 
-					conAtt1_ID =  conAtt1.GetNamedItem ("id");
+					idAttribute =  attributes.GetNamedItem ("id");
 
 					XmlNodeList level_elements = levels.Item(k).ChildNodes;
-                    string label = string.Empty;
+                    string word = string.Empty;
                     string answers = string.Empty;
                     string valids = string.Empty;
 
@@ -77,7 +77,7 @@ public class XMLLevelController : MonoBehaviour
 						if(level_elements.Item(l).Name.Equals("word"))
 						{
 							// Commas become pipes, e.g. "cat,act" becomes "cat|act".
-							label = ReplaceAll(level_elements.Item(l).InnerText.Trim(), ',', '|');
+							word = ReplaceAll(level_elements.Item(l).InnerText.Trim(), ',', '|');
 						}
                         
 						if(level_elements.Item(l).Name.Equals("answers"))
@@ -93,7 +93,7 @@ public class XMLLevelController : MonoBehaviour
 					
 					GameLevel lvl = ScriptableObject.CreateInstance<GameLevel>();
 					
-					lvl.word = label;
+					lvl.word = word;
 					lvl.answers = answers;
 
 					lvl.validWords = valids;
