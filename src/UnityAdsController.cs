@@ -16,7 +16,7 @@ public class UnityAdsController : MonoBehaviour {
         if (Advertisement.IsReady("video"))
         {
             ShowOptions so = new ShowOptions();
-            so.resultCallback = HandleShowResultInterstetial;
+            so.resultCallback = HandleShowResultInterstitial;
             Advertisement.Show("video", so);
         }
     }
@@ -47,7 +47,7 @@ public class UnityAdsController : MonoBehaviour {
     /// <summary>
     /// Interstitial results are only logged; no outcome grants a reward.
     /// </summary>
-    void HandleShowResultInterstetial (ShowResult result) {
+    void HandleShowResultInterstitial (ShowResult result) {
         if (result == ShowResult.Finished) {
             Debug.Log ("Video completed - Offer a reward to the player");
         } else if (result == ShowResult.Skipped) {
