@@ -5,7 +5,7 @@ public class TapjoyController : MonoBehaviour {
 
     public static TapjoyController instance;
 
-    TJPlacement p;
+    TJPlacement interstitial;
     bool showContent = false;
     int adCounter = 0;
     
@@ -31,7 +31,7 @@ public class TapjoyController : MonoBehaviour {
         TJPlacement.OnContentReady += HandlePlacementContentReady;
         TJPlacement.OnContentShow += HandlePlacementContentShow;
         TJPlacement.OnContentDismiss += HandlePlacementContentDismiss;
-        p = TJPlacement.CreatePlacement("Interstitial");
+        interstitial = TJPlacement.CreatePlacement("Interstitial");
         Tapjoy.Connect();
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
@@ -59,7 +59,7 @@ public class TapjoyController : MonoBehaviour {
     void TapjoyConnectionSuccess()
     {
         tapjoyTimer = -1;
-        p.RequestContent();
+        interstitial.RequestContent();
     }
 
     #region PLACEMENTS
@@ -69,7 +69,7 @@ public class TapjoyController : MonoBehaviour {
 
     public void HandlePlacementRequestFailure(TJPlacement placement, string error)
     {
-        p.RequestContent();
+        interstitial.RequestContent();
     }
 
     public void HandlePlacementContentReady(TJPlacement placement)
@@ -78,8 +78,8 @@ public class TapjoyController : MonoBehaviour {
         // HandlePlacementContentShow clears it.
         if(showContent)
         { 
-            p.ShowContent();
-            p.RequestContent();
+            interstitial.ShowContent();
+            interstitial.RequestContent();
         }
     }
 
@@ -97,14 +97,14 @@ public class TapjoyController : MonoBehaviour {
     public void ShowAdInstant()
     {
         showContent = true;
-        if (p != null)
+        if (interstitial != null)
         {
-            if (p.IsContentReady()) // If there's an ad content available, show the ad content
+            if (interstitial.IsContentReady()) // If there's an ad content available, show the ad content
             {
-                p.ShowContent();
+                interstitial.ShowContent();
             }
             
-            p.RequestContent(); // Request a new ad content
+            interstitial.RequestContent(); // Request a new ad content
         }
     }
 
@@ -117,14 +117,14 @@ public class TapjoyController : MonoBehaviour {
         if(adCounter == 3)
         {
             showContent = true;
-            if(p != null)
+            if(interstitial != null)
             {
-                if(p.IsContentReady()) // If there's an ad content available, show the ad content
+                if(interstitial.IsContentReady()) // If there's an ad content available, show the ad content
                 {
-                    p.ShowContent();
+                    interstitial.ShowContent();
                 }
 
-                p.RequestContent(); // Request a new ad content
+                interstitial.RequestContent(); // Request a new ad content
             }
 
             adCounter = 0;
